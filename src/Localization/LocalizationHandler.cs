@@ -145,11 +145,11 @@ namespace Localization
             // A null translation stays null, and null arguments return the text unchanged.
             if(translation != null && arguments != null)
             {
-                for (int i = 0; i < arguments.Length; i++)
+                for (int i = arguments.Length - 1; i >= 0; i--)
                 {
-                    // Placeholders are replaced in index order. With eleven arguments, the "%1"
-                    // pass also rewrites the start of "%10" before the "%10" pass runs. A null
-                    // argument removes its placeholder.
+                    // Placeholders are replaced from the highest index down, so "%10" is filled
+                    // before the "%1" pass could rewrite its start. A null argument removes its
+                    // placeholder.
                     output = output.Replace("%" + i, arguments[i]);
                 }
             }

@@ -70,7 +70,7 @@ namespace Localization
                         // Satellite assemblies are named after the executing assembly plus
                         // ".resources.dll". A culture folder without that file is not counted as
                         // supported.
-                        if(Folder.GetFiles($"{Path.GetFileNameWithoutExtension(AssemblyName)}.resources.dll").Length > 0)
+                        if(Folder.GetFiles($"{AssemblyName}.resources.dll").Length > 0)
                         {
                             SupportedCultures.Add(LastCandidate);
                         }

@@ -12,7 +12,7 @@ namespace Localization
     public class LocalizationHandlerTests
     {
         /// <summary>
-        /// The culture folders with a satellite of the library, which the tests build under the dotted name
+        /// The culture folders with a satellite of the library, built here under the dotted name
         /// Ixrevex.Localization, are found, and en-US is the default.
         /// </summary>
         [Fact]
